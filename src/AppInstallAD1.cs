@@ -1,0 +1,72 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+using UnityEngine.UI;
+
+/// <summary>
+/// Same ad flow as the main panel, but only the icon is shown; the headline and body are fetched
+/// and not used.
+/// </summary>
+public class AppInstallAD1 : MonoBehaviour {
+	public GameObject AdContainer;
+	public GameObject AdIconQuad;
+
+	NativeAppInstallAd appInstallAd;
+	bool appInstallAdLoaded = false;
+	public static bool adOn = false;
+
+
+	void Start() {
+		// A saved "ADS" value of one means ads are off, so no request is sent for this panel.
+		if (PlayerPrefs.GetInt ("ADS") != 1) {
+			adOn = false;
+			LoadAD ();
+		}
+	}
+
+	// Update is called once per frame
+	void Update () {
+		// Content is applied on the main thread in Update, once for each loaded ad.
+		if (appInstallAdLoaded) {
+			appInstallAdLoaded = false;
+			string headline = appInstallAd.GetHeadlineText ();
+
+			string body = appInstallAd.GetBodyText ();
+
+			var icon = appInstallAd.GetIconTexture ();
+			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = icon;
+
+			// Only the icon view is registered, so only taps on the icon count as ad clicks.
+			appInstallAd.RegisterIconImageGameObject (AdIconQuad);
+
+		}
+	}
+
+	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
+	{
+
+		// Shows the container as soon as an ad has loaded; the icon texture follows on the next
+		// Update.
+		AdContainer.SetActive (true);
+		appInstallAd = args.nativeAd;
+		appInstallAdLoaded = true;
+		adOn = true;
+
+	}
+
+
+
+	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
+	{
+		AdContainer.SetActive (false);
+	}
+
+	/// <summary>
+	/// Each call builds a new loader and sends one more ad request.
+	/// </summary>
+	public void LoadAD() {
+		GoogleMobileAds.Api.AdLoader adLoader = new AdLoader.Builder ("YOUR_AD_UNIT_ID").ForNativeAppInstallAd ().Build ();
+		adLoader.OnAdFailedToLoad += this.HandleNativeAdFailed;
+		adLoader.OnNativeAppInstallAdLoaded += this.HandleNativeAppInstallAdLoaded;
+		adLoader.LoadAd (new AdRequest.Builder ().Build ());
+	}
+}

@@ -1,0 +1,73 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+using UnityEngine.UI;
+
+/// <summary>
+/// Icon-only native ad panel; the headline and body are fetched but never displayed.
+/// </summary>
+public class AppInstallAD13 : MonoBehaviour {
+	public GameObject AdContainer;
+	public GameObject AdIconQuad;
+
+
+	NativeAppInstallAd appInstallAd;
+	bool appInstallAdLoaded = false;
+	public static bool adOn = false;
+
+
+	void Start() {
+		// A saved "ADS" value of one disables ads, so no ad is requested here.
+		if (PlayerPrefs.GetInt ("ADS") != 1) {
+			adOn = false;
+			LoadAD ();
+		}
+	}
+
+	// Update is called once per frame
+	void Update () {
+		// Applied in Update so the texture is set on the main thread, once for each loaded ad.
+		if (appInstallAdLoaded) {
+			appInstallAdLoaded = false;
+			string headline = appInstallAd.GetHeadlineText ();
+
+			string body = appInstallAd.GetBodyText ();
+
+			var icon = appInstallAd.GetIconTexture ();
+			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = icon;
+
+			// Registers only the icon, so only taps on the icon count as ad clicks.
+			appInstallAd.RegisterIconImageGameObject (AdIconQuad);
+
+		}
+	}
+
+	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
+	{
+
+		// Shows the container when an ad arrives; the icon texture is set on the next frame.
+		AdContainer.SetActive (true);
+		appInstallAd = args.nativeAd;
+		appInstallAdLoaded = true;
+		adOn = true;
+
+
+	}
+
+
+
+
+	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
+	{
+		AdContainer.SetActive (false);
+	}
+
+	/// <summary>
+	/// Builds a new loader on every call, sending one request for a native app-install ad.
+	/// </summary>
+	public void LoadAD() {
+		GoogleMobileAds.Api.AdLoader adLoader = new AdLoader.Builder ("YOUR_AD_UNIT_ID").ForNativeAppInstallAd ().Build ();
+		adLoader.OnAdFailedToLoad += this.HandleNativeAdFailed;
+		adLoader.OnNativeAppInstallAdLoaded += this.HandleNativeAppInstallAdLoaded;
+		adLoader.LoadAd (new AdRequest.Builder ().Build ());
+	}
+}

@@ -1,0 +1,68 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+using UnityEngine.UI;
+
+/// <summary>
+/// Icon-only native ad panel; the headline and body are fetched and not displayed.
+/// </summary>
+public class AppInstallAD14 : MonoBehaviour {
+	public GameObject AdContainer;
+	public GameObject AdIconQuad;
+
+	NativeAppInstallAd appInstallAd;
+	bool appInstallAdLoaded = false;
+	public static bool adOn = false;
+
+
+	void Start() {
+		// A saved "ADS" value of one turns ads off, so no request is made.
+		if (PlayerPrefs.GetInt ("ADS") != 1) {
+			adOn = false;
+			LoadAD ();
+		}
+	}
+
+	// Update is called once per frame
+	void Update () {
+		// Clearing the flag first makes the icon apply once for each loaded ad, on the main
+		// thread.
+		if (appInstallAdLoaded) {
+			appInstallAdLoaded = false;
+			string headline = appInstallAd.GetHeadlineText ();
+			string body = appInstallAd.GetBodyText ();
+
+			var icon = appInstallAd.GetIconTexture ();
+			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = icon;
+
+			// Registers only the icon, so only taps on it count as ad clicks.
+			appInstallAd.RegisterIconImageGameObject (AdIconQuad);
+		}
+	}
+
+	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
+	{
+
+		// Shows the container when an ad loads; a failed load hides it.
+		AdContainer.SetActive (true);
+		appInstallAd = args.nativeAd;
+		appInstallAdLoaded = true;
+		adOn = true;
+	}
+
+
+
+	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
+	{
+		AdContainer.SetActive (false);
+	}
+
+	/// <summary>
+	/// Builds a new loader on every call and sends one request.
+	/// </summary>
+	public void LoadAD() {
+		GoogleMobileAds.Api.AdLoader adLoader = new AdLoader.Builder ("YOUR_AD_UNIT_ID").ForNativeAppInstallAd ().Build ();
+		adLoader.OnAdFailedToLoad += this.HandleNativeAdFailed;
+		adLoader.OnNativeAppInstallAdLoaded += this.HandleNativeAppInstallAdLoaded;
+		adLoader.LoadAd (new AdRequest.Builder ().Build ());
+	}
+}

@@ -1,0 +1,93 @@
+using UnityEngine;
+using UnityEngine.UI;
+using GoogleMobileAds.Api;
+
+public class NativeAds : MonoBehaviour 
+{
+
+    public GameObject adIconQuad;
+    public Text adHeading;
+    public Material adIconMaterial;
+    NativeAppInstallAd appInstallAd;
+    NativeContentAd contentAd;
+    bool contentAdLoaded = false;
+    bool appInstallAdLoaded = false;
+
+
+
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+
+        // Each flag is cleared before use so an ad is applied once per load. If both kinds arrive
+        // before a frame runs, the content ad is applied last and its headline and logo win.
+        if (appInstallAdLoaded) {
+            appInstallAdLoaded = false;
+
+            string headLine = appInstallAd.GetHeadlineText();
+            adHeading.text = headLine;
+
+            Texture2D IconTexture2;
+            IconTexture2 = appInstallAd.GetIconTexture();
+            adIconMaterial.mainTexture = IconTexture2;
+
+            appInstallAd.RegisterIconImageGameObject(adIconQuad);
+        }
+
+        if (contentAdLoaded) {
+            contentAdLoaded = false;
+
+            string headLine = contentAd.GetHeadlineText();
+            adHeading.text = headLine;
+
+            Texture2D IconTexture2;
+            IconTexture2 = contentAd.GetLogoTexture();
+            adIconMaterial.mainTexture = IconTexture2;
+
+            contentAd.RegisterLogoImageGameObject(adIconQuad);
+        }
+       
+	}
+    /// <summary>
+    /// Only stores the ad and raises a flag; Update applies it to the UI on the next frame.
+    /// </summary>
+    private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
+    {
+        appInstallAd = args.nativeAd;
+        appInstallAdLoaded = true;
+    }
+
+
+    private void HandleNativeContentAdLoaded(object sender, NativeContentAdEventArgs args)
+    {
+        contentAd = args.nativeAd;
+        contentAdLoaded = true;
+    }
+
+    public void LoadAD()
+    {
+        string adUnitId = "ca-app-pub-0000000000000000/0000000000";
+
+        // One loader asks for both app-install and content ads, and each kind fires its own
+        // handler.
+        AdLoader adLoader = new AdLoader.Builder(adUnitId)
+            .ForNativeAppInstallAd()
+            .ForNativeContentAd()
+            .Build();
+        
+    
+            // Handlers are attached before LoadAd so no load event is missed.
+            adLoader.OnNativeAppInstallAdLoaded += this.HandleNativeAppInstallAdLoaded;
+                adLoader.OnNativeContentAdLoaded += this.HandleNativeContentAdLoaded;
+
+
+                adLoader.LoadAd(new AdRequest.Builder().Build());
+      
+    }
+}
