@@ -9,7 +9,7 @@ void Start () {
 	// The banner and ads run at 2 seconds, one second before the scene change at 3 seconds, so the
 	// ad shows while this loading screen is still up.
 	Invoke ("t1", 3);
-
+	OnlyOnce = true;
 	Invoke ("t2", 2);
 }
 

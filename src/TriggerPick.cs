@@ -161,6 +161,7 @@ public class TriggerPick : MonoBehaviour {
 			// One second after the doors close the bus rises, and one second after that t5
 			// restores the controls.
 			Invoke ("t6", 1);
+			Invoke ("t7", 2.1f);
 			pick = false;
 		}	
 	}
