@@ -13,11 +13,11 @@ public class TrafficRules : MonoBehaviour {
 		Y = true;
 		Red.SetActive (true);
 		RedCollider.SetActive (true);
+		// Light timing: red for 3 s, then yellow for 1 s, then green for 6 s, then red again.
+		Invoke ("t1", 3);
 	}
 	// Use Delay
 	void Update () {
-		// Light timing: red for 3 s, then yellow for 1 s, then green for 6 s, then red again.
-		Invoke ("t1", 3);
 	}
 	void t1(){
 		Red.SetActive (false);

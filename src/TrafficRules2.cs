@@ -14,12 +14,12 @@ public class TrafficRules2 : MonoBehaviour
 		Y = true;
 		Red.SetActive (true);
 		RedCollider.SetActive (true);
+		// Same cycle as TrafficRules without L: red 3 s, yellow 1 s, green 6 s, then red.
+		Invoke ("t1", 3);
 	}
 	// Using Time
 	void Update ()
     {
-		// Same cycle as TrafficRules without L: red 3 s, yellow 1 s, green 6 s, then red.
-		Invoke ("t1", 3);
 	}
 	
 	void t1()

@@ -11,22 +11,26 @@ public class WorldTests : Play
 	[InlineData (typeof (TrafficRules2))]
 	public void TrafficLightCycles (Type rules)
 	{
+		const float f = 1f / 60;
 		Set ("Red RedCollider Yellow Green T2 L", false);
 		Add (rules);
-		engine.Run (2.9f);
+		engine.Run (2, f);
 		On ("Red RedCollider");
 		Off ("Yellow Green");
-		engine.Run (0.2f);
+		engine.Run (1.5f, f);
 		Off ("Red RedCollider Green");
 		On ("Yellow");
-		engine.Run (1);
+		engine.Run (1.5f, f);
 		Off ("Yellow");
 		On ("Green");
 		Assert.Equal (rules == typeof (TrafficRules), Part ("L").activeSelf);
 		Off ("T2");
-		engine.Run (6);
-		On ("T2");
-		Off ("T1");
+		// Red again at 10.5 s, and still at 12.5 s.
+		foreach (var t in new [] { 5.5f, 2 }) {
+			engine.Run (t, f);
+			On ("Red RedCollider T2");
+			Off ("T1 Green");
+		}
 	}
 
 	[Fact]
