@@ -13,7 +13,7 @@ public class AppInstallAD : MonoBehaviour {
 	public Text adBodyText;
 
 	NativeAppInstallAd appInstallAd;
-	bool appInstallAdLoaded = false;
+	volatile bool appInstallAdLoaded = false, appInstallAdFailed = false;
 	/// <summary>
 	/// Static, so it is shared by every instance of this class and stays set across scene loads.
 	/// </summary>
@@ -36,6 +36,7 @@ public class AppInstallAD : MonoBehaviour {
 		if (appInstallAdLoaded) {
 			// Cleared first so the content is applied once for each loaded ad.
 			appInstallAdLoaded = false;
+			AdContainer.SetActive (true);
 
 			string headline = appInstallAd.GetHeadlineText ();
 			adHeadingText.text = headline;
@@ -54,13 +55,16 @@ public class AppInstallAD : MonoBehaviour {
 			appInstallAd.RegisterBodyTextGameObject (adBodyText.gameObject);
 		
 	}
+		if (appInstallAdFailed) {
+			appInstallAdFailed = false;
+			AdContainer.SetActive (false);
+		}
 	}
 
 	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
 	{
 
 		// The container is shown only after an ad arrives; a failed load hides it instead.
-		AdContainer.SetActive (true);
 		appInstallAd = args.nativeAd;
 		appInstallAdLoaded = true;
 		adOn = true;
@@ -73,7 +77,7 @@ public class AppInstallAD : MonoBehaviour {
 	// Callback for when a native ad fails to load.
 	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
 	{
-		AdContainer.SetActive (false);
+		appInstallAdFailed = true;
 	}
 
 	public void LoadAD() {

@@ -11,7 +11,7 @@ public class AppInstallAD1 : MonoBehaviour {
 	public GameObject AdIconQuad;
 
 	NativeAppInstallAd appInstallAd;
-	bool appInstallAdLoaded = false;
+	volatile bool appInstallAdLoaded = false, appInstallAdFailed = false;
 	public static bool adOn = false;
 
 
@@ -28,6 +28,7 @@ public class AppInstallAD1 : MonoBehaviour {
 		// Content is applied on the main thread in Update, once for each loaded ad.
 		if (appInstallAdLoaded) {
 			appInstallAdLoaded = false;
+			AdContainer.SetActive (true);
 			string headline = appInstallAd.GetHeadlineText ();
 
 			string body = appInstallAd.GetBodyText ();
@@ -39,14 +40,16 @@ public class AppInstallAD1 : MonoBehaviour {
 			appInstallAd.RegisterIconImageGameObject (AdIconQuad);
 
 		}
+		if (appInstallAdFailed) {
+			appInstallAdFailed = false;
+			AdContainer.SetActive (false);
+		}
 	}
 
 	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
 	{
 
-		// Shows the container as soon as an ad has loaded; the icon texture follows on the next
-		// Update.
-		AdContainer.SetActive (true);
+		// The next Update shows the container and sets the icon texture.
 		appInstallAd = args.nativeAd;
 		appInstallAdLoaded = true;
 		adOn = true;
@@ -57,7 +60,7 @@ public class AppInstallAD1 : MonoBehaviour {
 
 	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
 	{
-		AdContainer.SetActive (false);
+		appInstallAdFailed = true;
 	}
 
 	/// <summary>

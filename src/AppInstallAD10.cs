@@ -11,7 +11,7 @@ public class AppInstallAD10 : MonoBehaviour {
 
 
 	NativeAppInstallAd appInstallAd;
-	bool appInstallAdLoaded = false;
+	volatile bool appInstallAdLoaded = false, appInstallAdFailed = false;
 	public static bool adOn = false;
 
 
@@ -28,6 +28,7 @@ public class AppInstallAD10 : MonoBehaviour {
 		// Applied in Update, on the main thread, once for each loaded ad.
 		if (appInstallAdLoaded) {
 			appInstallAdLoaded = false;
+			AdContainer.SetActive (true);
 			string headline = appInstallAd.GetHeadlineText ();
 
 			string body = appInstallAd.GetBodyText ();
@@ -39,13 +40,16 @@ public class AppInstallAD10 : MonoBehaviour {
 			appInstallAd.RegisterIconImageGameObject (AdIconQuad);
 
 		}
+		if (appInstallAdFailed) {
+			appInstallAdFailed = false;
+			AdContainer.SetActive (false);
+		}
 	}
 
 	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
 	{
 
-		// Shows the container when the ad loads; the icon texture follows on the next Update.
-		AdContainer.SetActive (true);
+		// The next Update shows the container and sets the icon texture.
 		appInstallAd = args.nativeAd;
 		appInstallAdLoaded = true;
 		adOn = true;
@@ -58,7 +62,7 @@ public class AppInstallAD10 : MonoBehaviour {
 
 	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
 	{
-		AdContainer.SetActive (false);
+		appInstallAdFailed = true;
 	}
 
 	/// <summary>

@@ -11,7 +11,7 @@ public class AppInstallAD11 : MonoBehaviour {
 
 
 	NativeAppInstallAd appInstallAd;
-	bool appInstallAdLoaded = false;
+	volatile bool appInstallAdLoaded = false, appInstallAdFailed = false;
 	public static bool adOn = false;
 
 
@@ -28,6 +28,7 @@ public class AppInstallAD11 : MonoBehaviour {
 		// Content is applied on the main thread in Update, once for each loaded ad.
 		if (appInstallAdLoaded) {
 			appInstallAdLoaded = false;
+			AdContainer.SetActive (true);
 			string headline = appInstallAd.GetHeadlineText ();
 
 			string body = appInstallAd.GetBodyText ();
@@ -39,13 +40,16 @@ public class AppInstallAD11 : MonoBehaviour {
 			appInstallAd.RegisterIconImageGameObject (AdIconQuad);
 
 		}
+		if (appInstallAdFailed) {
+			appInstallAdFailed = false;
+			AdContainer.SetActive (false);
+		}
 	}
 
 	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
 	{
 
-		// The container becomes visible when the ad loads; the icon appears on the next frame.
-		AdContainer.SetActive (true);
+		// The container and the icon appear on the next frame.
 		appInstallAd = args.nativeAd;
 		appInstallAdLoaded = true;
 		adOn = true;
@@ -58,7 +62,7 @@ public class AppInstallAD11 : MonoBehaviour {
 
 	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
 	{
-		AdContainer.SetActive (false);
+		appInstallAdFailed = true;
 	}
 
 	/// <summary>

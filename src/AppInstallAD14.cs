@@ -10,7 +10,7 @@ public class AppInstallAD14 : MonoBehaviour {
 	public GameObject AdIconQuad;
 
 	NativeAppInstallAd appInstallAd;
-	bool appInstallAdLoaded = false;
+	volatile bool appInstallAdLoaded = false, appInstallAdFailed = false;
 	public static bool adOn = false;
 
 
@@ -28,6 +28,7 @@ public class AppInstallAD14 : MonoBehaviour {
 		// thread.
 		if (appInstallAdLoaded) {
 			appInstallAdLoaded = false;
+			AdContainer.SetActive (true);
 			string headline = appInstallAd.GetHeadlineText ();
 			string body = appInstallAd.GetBodyText ();
 
@@ -37,13 +38,16 @@ public class AppInstallAD14 : MonoBehaviour {
 			// Registers only the icon, so only taps on it count as ad clicks.
 			appInstallAd.RegisterIconImageGameObject (AdIconQuad);
 		}
+		if (appInstallAdFailed) {
+			appInstallAdFailed = false;
+			AdContainer.SetActive (false);
+		}
 	}
 
 	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
 	{
 
-		// Shows the container when an ad loads; a failed load hides it.
-		AdContainer.SetActive (true);
+		// Update shows the container once an ad loads; a failed load hides it.
 		appInstallAd = args.nativeAd;
 		appInstallAdLoaded = true;
 		adOn = true;
@@ -53,7 +57,7 @@ public class AppInstallAD14 : MonoBehaviour {
 
 	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
 	{
-		AdContainer.SetActive (false);
+		appInstallAdFailed = true;
 	}
 
 	/// <summary>

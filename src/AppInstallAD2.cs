@@ -10,7 +10,7 @@ public class AppInstallAD2 : MonoBehaviour {
 	public GameObject AdIconQuad;
 
 	NativeAppInstallAd appInstallAd;
-	bool appInstallAdLoaded = false;
+	volatile bool appInstallAdLoaded = false, appInstallAdFailed = false;
 	public static bool adOn = false;
 
 
@@ -27,6 +27,7 @@ public class AppInstallAD2 : MonoBehaviour {
 		// Content is applied on the main thread in Update, once for each loaded ad.
 		if (appInstallAdLoaded) {
 			appInstallAdLoaded = false;
+			AdContainer.SetActive (true);
 
 			string headline = appInstallAd.GetHeadlineText ();
 
@@ -39,13 +40,16 @@ public class AppInstallAD2 : MonoBehaviour {
 			appInstallAd.RegisterIconImageGameObject (AdIconQuad);
 			
 		}
+		if (appInstallAdFailed) {
+			appInstallAdFailed = false;
+			AdContainer.SetActive (false);
+		}
 	}
 
 	private void HandleNativeAppInstallAdLoaded(object sender, NativeAppInstallAdEventArgs args)
 	{
 
-		// Shows the container when an ad loads; a failed load hides it instead.
-		AdContainer.SetActive (true);
+		// Update shows the container once an ad loads; a failed load hides it instead.
 		appInstallAd = args.nativeAd;
 		appInstallAdLoaded = true;
 		adOn = true;
@@ -58,7 +62,7 @@ public class AppInstallAD2 : MonoBehaviour {
 	// Callback for when a native ad fails to load.
 	private void HandleNativeAdFailed(object sender, AdFailedToLoadEventArgs args)
 	{
-		AdContainer.SetActive (false);
+		appInstallAdFailed = true;
 	}
 
 	/// <summary>

@@ -85,7 +85,7 @@ public class GameTime : MonoBehaviour
 	{
 		// For example, 125 becomes "02:05".
 		int minutes = Seconds / 60 ;
-		int seconds = Seconds % 60 ;
+		int seconds = Mathf.Max (Seconds, 0) % 60 ;
 		return minutes.ToString("D2")+":"+seconds.ToString("D2");
 	}
 }

@@ -10,8 +10,8 @@ public class NativeAds : MonoBehaviour
     public Material adIconMaterial;
     NativeAppInstallAd appInstallAd;
     NativeContentAd contentAd;
-    bool contentAdLoaded = false;
-    bool appInstallAdLoaded = false;
+    volatile bool contentAdLoaded = false;
+    volatile bool appInstallAdLoaded = false;
 
 
 

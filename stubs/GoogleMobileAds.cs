@@ -1,7 +1,9 @@
 // Stand-in for the Google Mobile Ads plug-in's native ads (GoogleMobileAds.Api). No ad server is
 // here: a load fails unless the host has handed the stand-in an ad to serve (AdLoader.Serve); then
-// every load gets one ad of each kind it asked for, at once. Registering a view is logged.
+// every load gets one ad of each kind it asked for, at once. As on a phone, the load's events are
+// raised on the SDK's own thread, where an exception is logged. Registering a view is logged.
 using System;
+using System.Threading;
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
@@ -31,12 +33,21 @@ namespace GoogleMobileAds.Api
 		public void LoadAd (AdRequest request)
 		{
 			var ad = Engine.Current.served;
-			if (ad == null)
-				OnAdFailedToLoad?.Invoke (this, new AdFailedToLoadEventArgs ());
-			if (ad != null && appInstall)
-				OnNativeAppInstallAdLoaded?.Invoke (this, new NativeAppInstallAdEventArgs { nativeAd = new NativeAppInstallAd { ad = ad } });
-			if (ad != null && content)
-				OnNativeContentAdLoaded?.Invoke (this, new NativeContentAdEventArgs { nativeAd = new NativeContentAd { ad = ad } });
+			var sdk = new Thread (() => {
+				Engine.sdkThread = true;
+				try {
+					if (ad == null)
+						OnAdFailedToLoad?.Invoke (this, new AdFailedToLoadEventArgs ());
+					if (ad != null && appInstall)
+						OnNativeAppInstallAdLoaded?.Invoke (this, new NativeAppInstallAdEventArgs { nativeAd = new NativeAppInstallAd { ad = ad } });
+					if (ad != null && content)
+						OnNativeContentAdLoaded?.Invoke (this, new NativeContentAdEventArgs { nativeAd = new NativeContentAd { ad = ad } });
+				} catch (Exception e) {
+					Debug.Log (e.Message);
+				}
+			});
+			sdk.Start ();
+			sdk.Join ();
 		}
 
 		public class Builder

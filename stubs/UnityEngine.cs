@@ -42,10 +42,13 @@ namespace UnityEngine
 		public bool activeSelf => active;
 
 		/// <summary>
-		/// Activating wakes the scripts not yet awake; deactivating stops the object's coroutines.
+		/// Activating wakes the scripts not yet awake; deactivating stops the object's coroutines. Only
+		/// the main thread may call it.
 		/// </summary>
 		public void SetActive (bool value)
 		{
+			if (Engine.sdkThread)
+				throw new InvalidOperationException ("SetActive can only be called from the main thread.");
 			active = value;
 			if (value)
 				foreach (var b in components.OfType<MonoBehaviour> ().ToArray ())
@@ -164,6 +167,8 @@ namespace UnityEngine
 		/// </summary>
 		public static float LinearToGammaSpace (float value) =>
 			value <= 0.0031308f ? value * 12.92f : 1.055f * MathF.Pow (value, 1 / 2.4f) - 0.055f;
+
+		public static int Max (int a, int b) => Math.Max (a, b);
 	}
 
 	public static class Time
