@@ -1,7 +1,7 @@
 using GoogleMobileAds.Api;
 
 /// <summary>
-/// Jobs 30 to 32: the native ad panels, the house-ad slots and the back key.
+/// The native ad panels, the house-ad slots and the back key.
 /// </summary>
 public class AdTests : Play
 {

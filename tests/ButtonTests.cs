@@ -5,8 +5,7 @@ using StartApp;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// Jobs 21 to 23: the in-play menus and the crash; and the rules that the ads and the pause rest
-/// on.
+/// The in-play menus and the crash; and the rules that the ads and the pause rest on.
 /// </summary>
 public class ButtonTests : Play
 {

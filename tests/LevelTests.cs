@@ -2,7 +2,7 @@ using Heyzap;
 using UnityEngine.Advertisements;
 
 /// <summary>
-/// Jobs 12, 13, 19 and 20: starting a level, its timer, its completion and the next level.
+/// Starting a level, its timer, its completion and the next level.
 /// </summary>
 public class LevelTests : Play
 {

@@ -1,7 +1,7 @@
 using admob;
 
 /// <summary>
-/// Jobs 1 to 11: loading screens, the main menu, the driver's name, mode and level select.
+/// Loading screens, the main menu, the driver's name, mode and level select.
 /// </summary>
 public class MenuTests : Play
 {

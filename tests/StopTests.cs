@@ -1,6 +1,6 @@
 /// <summary>
-/// Jobs 14 to 18: the handbrake, the pick-up stops and the drop-off stop, and the rules that they
-/// rest on: the handbrake flag and the passengers' tags.
+/// The handbrake, the pick-up stops and the drop-off stop, and the rules that they rest on: the
+/// handbrake flag and the passengers' tags.
 /// </summary>
 public class StopTests : Play
 {

@@ -1,8 +1,7 @@
 using UnityEngine.EventSystems;
 
 /// <summary>
-/// Jobs 24 to 29 and 33: traffic, cameras, controls, world triggers, the light wall and the small
-/// per-frame scripts.
+/// Traffic, cameras, controls, world triggers, the light wall and the small per-frame scripts.
 /// </summary>
 public class WorldTests : Play
 {
