@@ -38,15 +38,10 @@ public class AppInstallAD : MonoBehaviour {
 			appInstallAdLoaded = false;
 			AdContainer.SetActive (true);
 
-			string headline = appInstallAd.GetHeadlineText ();
-			adHeadingText.text = headline;
-
-			string body = appInstallAd.GetBodyText ();
-			adBodyText.text = body;
-
-			var icon = appInstallAd.GetIconTexture ();
+			adHeadingText.text = appInstallAd.GetHeadlineText ();
+			adBodyText.text = appInstallAd.GetBodyText ();
 			// Accessing material creates a per-renderer copy, so the icon only changes this quad.
-			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = icon;
+			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = appInstallAd.GetIconTexture ();
 
 			// Registering the views lets the ad SDK treat taps and impressions on them as ad
 			// interactions.

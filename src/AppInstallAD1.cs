@@ -3,8 +3,7 @@ using GoogleMobileAds.Api;
 using UnityEngine.UI;
 
 /// <summary>
-/// Same ad flow as the main panel, but only the icon is shown; the headline and body are fetched
-/// and not used.
+/// Same ad flow as the main panel, but only the icon is shown.
 /// </summary>
 public class AppInstallAD1 : MonoBehaviour {
 	public GameObject AdContainer;
@@ -29,12 +28,7 @@ public class AppInstallAD1 : MonoBehaviour {
 		if (appInstallAdLoaded) {
 			appInstallAdLoaded = false;
 			AdContainer.SetActive (true);
-			string headline = appInstallAd.GetHeadlineText ();
-
-			string body = appInstallAd.GetBodyText ();
-
-			var icon = appInstallAd.GetIconTexture ();
-			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = icon;
+			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = appInstallAd.GetIconTexture ();
 
 			// Only the icon view is registered, so only taps on the icon count as ad clicks.
 			appInstallAd.RegisterIconImageGameObject (AdIconQuad);

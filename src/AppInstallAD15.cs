@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 using UnityEngine.UI;
 
 /// <summary>
-/// Icon-only native ad panel; the headline and body are fetched but unused.
+/// Icon-only native ad panel.
 /// </summary>
 public class AppInstallAD15 : MonoBehaviour {
 	public GameObject AdContainer;
@@ -29,12 +29,7 @@ public class AppInstallAD15 : MonoBehaviour {
 		if (appInstallAdLoaded) {
 			appInstallAdLoaded = false;
 			AdContainer.SetActive (true);
-			string headline = appInstallAd.GetHeadlineText ();
-
-			string body = appInstallAd.GetBodyText ();
-
-			var icon = appInstallAd.GetIconTexture ();
-			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = icon;
+			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = appInstallAd.GetIconTexture ();
 
 			// Only the icon quad is registered, so only taps on it count as ad clicks.
 			appInstallAd.RegisterIconImageGameObject (AdIconQuad);

@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 using UnityEngine.UI;
 
 /// <summary>
-/// Icon-only native ad panel; the headline and body are fetched and then ignored.
+/// Icon-only native ad panel.
 /// </summary>
 public class AppInstallAD2 : MonoBehaviour {
 	public GameObject AdContainer;
@@ -29,12 +29,7 @@ public class AppInstallAD2 : MonoBehaviour {
 			appInstallAdLoaded = false;
 			AdContainer.SetActive (true);
 
-			string headline = appInstallAd.GetHeadlineText ();
-
-			string body = appInstallAd.GetBodyText ();
-
-			var icon = appInstallAd.GetIconTexture ();
-			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = icon;
+			AdIconQuad.GetComponent<MeshRenderer> ().material.mainTexture = appInstallAd.GetIconTexture ();
 
 			// Registers only the icon, so only taps on the icon reach the ad SDK as clicks.
 			appInstallAd.RegisterIconImageGameObject (AdIconQuad);

@@ -30,12 +30,8 @@ public class NativeAds : MonoBehaviour
         if (appInstallAdLoaded) {
             appInstallAdLoaded = false;
 
-            string headLine = appInstallAd.GetHeadlineText();
-            adHeading.text = headLine;
-
-            Texture2D IconTexture2;
-            IconTexture2 = appInstallAd.GetIconTexture();
-            adIconMaterial.mainTexture = IconTexture2;
+            adHeading.text = appInstallAd.GetHeadlineText();
+            adIconMaterial.mainTexture = appInstallAd.GetIconTexture();
 
             appInstallAd.RegisterIconImageGameObject(adIconQuad);
         }
@@ -43,12 +39,8 @@ public class NativeAds : MonoBehaviour
         if (contentAdLoaded) {
             contentAdLoaded = false;
 
-            string headLine = contentAd.GetHeadlineText();
-            adHeading.text = headLine;
-
-            Texture2D IconTexture2;
-            IconTexture2 = contentAd.GetLogoTexture();
-            adIconMaterial.mainTexture = IconTexture2;
+            adHeading.text = contentAd.GetHeadlineText();
+            adIconMaterial.mainTexture = contentAd.GetLogoTexture();
 
             contentAd.RegisterLogoImageGameObject(adIconQuad);
         }
