@@ -28,7 +28,7 @@ public class GetandSetText2 : MonoBehaviour {
 		// Marks that a name was entered; Update swaps the name objects while this flag is one.
 		PlayerPrefs.SetInt ("First1", 1);
 		// The field text is saved exactly as typed, including an empty entry.
-		PlayerPrefs.SetString ("ShowName", ((DriverName.text).ToString()));
+		PlayerPrefs.SetString ("ShowName", DriverName.text);
 		ShowName.text = PlayerPrefs.GetString ("ShowName");
 
 	}
